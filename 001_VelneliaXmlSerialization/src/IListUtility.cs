@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+
+namespace Velnelia.Collections.Generic
+{
+    /// <summary>
+    /// Moves several items of a list one place at a time, keeping their order among themselves.
+    /// </summary>
+    public static class IListUtility
+    {
+        /// <summary>
+        /// Moves each item at the given indices one place up. Items already at the top, or held
+        /// there by a selected item above them, stay where they are.
+        /// </summary>
+        public static void MoveUpItems<T>(IList<T> list, params int[] indices)
+        {
+            int[] sorted = Sort(indices);
+            int edge = 0;
+            foreach (int index in sorted)
+            {
+                if (index == edge)
+                {
+                    edge++;
+                }
+                else
+                {
+                    Swap(list, index, index - 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Moves each item at the given indices one place down. Items already at the bottom, or
+        /// held there by a selected item below them, stay where they are.
+        /// </summary>
+        public static void MoveDownItems<T>(IList<T> list, params int[] indices)
+        {
+            int[] sorted = Sort(indices);
+            Array.Reverse(sorted);
+            int edge = list.Count - 1;
+            foreach (int index in sorted)
+            {
+                if (index == edge)
+                {
+                    edge--;
+                }
+                else
+                {
+                    Swap(list, index, index + 1);
+                }
+            }
+        }
+
+        private static int[] Sort(int[] indices)
+        {
+            int[] result = (int[])indices.Clone();
+            Array.Sort(result);
+            return result;
+        }
+
+        private static void Swap<T>(IList<T> list, int first, int second)
+        {
+            T temp = list[first];
+            list[first] = list[second];
+            list[second] = temp;
+        }
+    }
+}
