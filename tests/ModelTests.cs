@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using NUnit.Framework;
 using SearchEngineListEditorLibrary;
 using Valvotor.Windows.Forms;
-using Velnelia.Collections.Generic;
 using Velnelia.Xml.Serialization;
 
 namespace Tests {
@@ -84,11 +83,15 @@ namespace Tests {
 
         [Test]
         public void MoveUpAndDownStopAtEdgesAndKeepOrder() {
-            List<string> list = new List<string> { "a", "b", "c", "d", "e" };
-            IListUtility.MoveUpItems(list, 3, 0, 1);
-            Assert.AreEqual(new[] { "a", "b", "d", "c", "e" }, list);
-            IListUtility.MoveDownItems(list, 1, 4, 3);
-            Assert.AreEqual(new[] { "a", "d", "b", "c", "e" }, list);
+            Folder folder = new Folder();
+            foreach (string name in new[] { "a", "b", "c", "d", "e" }) {
+                folder.NewSearchEngine();
+                folder[folder.Count - 1].Name = name;
+            }
+            folder.MoveUpItems(3, 0, 1);
+            Assert.AreEqual(new[] { "a", "b", "d", "c", "e" }, folder.Select(i => i.Name).ToArray());
+            folder.MoveDownItems(1, 4, 3);
+            Assert.AreEqual(new[] { "a", "d", "b", "c", "e" }, folder.Select(i => i.Name).ToArray());
         }
 
         [Test]
