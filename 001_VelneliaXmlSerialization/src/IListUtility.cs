@@ -14,19 +14,7 @@ namespace Velnelia.Collections.Generic
         /// </summary>
         public static void MoveUpItems<T>(IList<T> list, params int[] indices)
         {
-            int[] sorted = Sort(indices);
-            int edge = 0;
-            foreach (int index in sorted)
-            {
-                if (index == edge)
-                {
-                    edge++;
-                }
-                else
-                {
-                    Swap(list, index, index - 1);
-                }
-            }
+            MoveItems(list, Sort(indices), 0, -1);
         }
 
         /// <summary>
@@ -37,16 +25,24 @@ namespace Velnelia.Collections.Generic
         {
             int[] sorted = Sort(indices);
             Array.Reverse(sorted);
-            int edge = list.Count - 1;
-            foreach (int index in sorted)
+            MoveItems(list, sorted, list.Count - 1, 1);
+        }
+
+        /// <summary>
+        /// Takes the indices in the order of the move, nearest to the edge first; each item at the
+        /// edge moves the edge one place inwards instead of moving itself.
+        /// </summary>
+        private static void MoveItems<T>(IList<T> list, int[] indices, int edge, int step)
+        {
+            foreach (int index in indices)
             {
                 if (index == edge)
                 {
-                    edge--;
+                    edge -= step;
                 }
                 else
                 {
-                    Swap(list, index, index + 1);
+                    Swap(list, index, index + step);
                 }
             }
         }
