@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using NUnit.Framework;
 using SearchEngineListEditorLibrary;
 using Valvotor.Windows.Forms;
-using Velnelia.Xml.Serialization;
 
 namespace Tests {
     /// <summary>

@@ -38,6 +38,7 @@ namespace SqlServerStandIn
     {
         private const byte SqlBatch = 0x01, Attention = 0x06, TransactionManager = 0x0E, Login = 0x10, PreLogin = 0x12;
         private const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
+        private const string ServerName = "SqlServerStandIn";
         private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private static long lastTransactionId;
 
@@ -256,7 +257,7 @@ namespace SqlServerStandIn
 
         private void WriteLoginAck()
         {
-            byte[] name = Encoding.Unicode.GetBytes("SqlServerStandIn");
+            byte[] name = Encoding.Unicode.GetBytes(ServerName);
             writer.Write((byte)0xAD);
             writer.Write((ushort)(1 + 4 + 1 + name.Length + 4));
             writer.Write((byte)1);
@@ -280,15 +281,14 @@ namespace SqlServerStandIn
         private void WriteError(string message)
         {
             byte[] text = Encoding.Unicode.GetBytes(message);
-            byte[] server = Encoding.Unicode.GetBytes("SqlServerStandIn");
             writer.Write((byte)0xAA);
-            writer.Write((ushort)(4 + 1 + 1 + 2 + text.Length + 1 + server.Length + 1 + 4));
+            writer.Write((ushort)(4 + 1 + 1 + 2 + text.Length + 1 + ServerName.Length * 2 + 1 + 4));
             writer.Write(50000);
             writer.Write((byte)1);
             writer.Write((byte)16);
             writer.Write((ushort)(text.Length / 2));
             writer.Write(text);
-            WriteByteLengthText("SqlServerStandIn");
+            WriteByteLengthText(ServerName);
             writer.Write((byte)0);
             writer.Write(1);
         }
