@@ -74,14 +74,14 @@ namespace SearchEngineListEditorLibrary
         }
 
         /// <summary>
-        /// A missing remembered file is forgotten and an empty tree is built from the fresh model,
-        /// so the views are populated either way.
+        /// A missing or invalid remembered file is forgotten and an empty tree is built from the
+        /// fresh model, so the views are populated either way.
         /// </summary>
         private void LoadMostRecentUsedFile()
         { 
-            if (File.Exists(options.MostRecentUsedFile))
+            if (File.Exists(options.MostRecentUsedFile) && SearchEngineIniFile.IsValidSearchIniFile(options.MostRecentUsedFile))
             {
-                ValidCheckAndDoOpenFile(options.MostRecentUsedFile);
+                DoOpenFile(options.MostRecentUsedFile);
             }
             else
             { 
