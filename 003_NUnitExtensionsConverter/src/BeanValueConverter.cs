@@ -33,13 +33,12 @@ namespace NUnit.Extensions.Converter
 
 		protected override object ConvertSelf(Object o) 
 		{
+			string[] names = properties;
 			if (properties.Length == 0) 
 			{
-				// The discovered names are stored, so later objects reuse the member list of the
-				// first object converted.
-				properties = Beans.GetPropertyNames(o);
+				names = Beans.GetPropertyNames(o);
 			}
-			SetEvaluationKeys(properties);
+			SetEvaluationKeys(names);
 			object values = base.ConvertSelf(o);
 			if (format != null) 
 			{
