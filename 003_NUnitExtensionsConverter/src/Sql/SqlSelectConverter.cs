@@ -24,26 +24,28 @@ namespace NUnit.Extensions.Converter.Sql
 			if (select == null) return o;
 			
 			// The connection must already be open. The reader is closed in the finally block even
-			// if row formatting throws.
-			SqlCommand command = new SqlCommand(select.Text, select.Connection);
-			if (select.Transaction != null) 
+			// if row formatting throws, and the command is disposed either way.
+			using (SqlCommand command = new SqlCommand(select.Text, select.Connection)) 
 			{
-				command.Transaction = select.Transaction;
-			} 
-			
-			SqlDataReader reader = command.ExecuteReader();
-			try 
-			{
-				IList result = new ArrayList();
-				while (reader.Read()) 
+				if (select.Transaction != null) 
 				{
-					result.Add(Format(select.RowFormat, reader));
+					command.Transaction = select.Transaction;
+				} 
+				
+				SqlDataReader reader = command.ExecuteReader();
+				try 
+				{
+					IList result = new ArrayList();
+					while (reader.Read()) 
+					{
+						result.Add(Format(select.RowFormat, reader));
+					}
+					return result;
 				}
-				return result;
-			}
-			finally 
-			{
-				reader.Close();
+				finally 
+				{
+					reader.Close();
+				}
 			}
 		}
 
