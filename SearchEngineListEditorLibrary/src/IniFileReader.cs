@@ -141,7 +141,7 @@ namespace SearchEngineListEditorLibrary {
 		}
 
 		private bool IsBar(Item rawItem) {
-			return rawItem.Name == "───────────────────────";
+			return rawItem.Name == Bar.BarString;
 		}
 		private bool IsFolderFirst(Item rawItem) {
 			return rawItem.Name.StartsWith("[");
