@@ -894,8 +894,7 @@ namespace SearchEngineListEditorLibrary
             {
                 throw new ArgumentOutOfRangeException();
             }
-            string result = Convert.ToChar(shortCut + codeBasicPoint).ToString();
-            return result;
+            return Convert.ToChar(shortCut + codeBasicPoint).ToString();
         }
 
         /// <summary>
