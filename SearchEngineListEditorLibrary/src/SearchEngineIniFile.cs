@@ -44,8 +44,8 @@ namespace SearchEngineListEditorLibrary {
 		/// Overwrites the target file rather than appending.
 		/// </summary>
 		public void SaveToFile(string fileName) {
-			const int defaultStringLength = 100;
-			using (StreamWriter writer = new StreamWriter(fileName, false, Encoding.Default, defaultStringLength)) {
+			const int bufferSize = 100;
+			using (StreamWriter writer = new StreamWriter(fileName, false, Encoding.Default, bufferSize)) {
 				iniFile.Save(writer);
 			}
 		}
